@@ -8,7 +8,7 @@ using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TVMaze;
-using TVDBAPI;
+using APICommunications;
 
 namespace EpisodeRenamer6
 {
@@ -170,10 +170,10 @@ namespace EpisodeRenamer6
 
 			if (TVMazeShowInfo == null)
 			{
-				// Fallback picks the candidate with the most title-word hits; ties keep the
-				// earlier entry because the ordering is stable.
+				// Fallback picks the candidate with the most title-word hits, and none without a
+				// hit; ties keep the earlier entry because the ordering is stable.
 				TVMazeShowInfo = seriesInfoTVMaze.Select(x => new KeyValuePair<TVMazeAPI.ShowDetailedInfo, int>(x, Regex.Matches(removeModifiers.Replace(x.name, ""), selfTitleWords, RegexOptions.IgnoreCase).Count))
-					.OrderByDescending(x => x.Value).Select(x => x.Key).FirstOrDefault();
+					.Where(x => x.Value > 0).OrderByDescending(x => x.Value).Select(x => x.Key).FirstOrDefault();
 			}
 
 			TVDBShowInfo = seriesInfoTvdb.Where(showInfo =>
@@ -184,7 +184,7 @@ namespace EpisodeRenamer6
 			if (TVDBShowInfo == null)
 			{
 				TVDBShowInfo = seriesInfoTvdb.Select(x => new KeyValuePair<TVDBAPI.ShowDetailedInfo, int>(x, Regex.Matches(removeModifiers.Replace(x.name, ""), selfTitleWords, RegexOptions.IgnoreCase).Count))
-					.OrderByDescending(x => x.Value).Select(x => x.Key).FirstOrDefault();
+					.Where(x => x.Value > 0).OrderByDescending(x => x.Value).Select(x => x.Key).FirstOrDefault();
 			}
 
 			// TVMaze takes priority when both sources gave a match.
