@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Web.Script.Serialization;
 using Newtonsoft.Json.Linq;
 
 namespace APICommunications
@@ -49,6 +50,8 @@ namespace APICommunications
 	{
 		public int id;
 		public string name;
+		// Left out of MediaInformation.ToString's JSON, which takes only dictionaries with string keys.
+		[ScriptIgnore]
 		public Dictionary<int, List<EpisodeInfo>> SeasonedEpisodes = new Dictionary<int, List<EpisodeInfo>>();
 
 		public int MinSeason => SeasonedEpisodes.Keys.DefaultIfEmpty(1).Min();

@@ -512,7 +512,6 @@ namespace EpisodeRenamer6
 
             renamingFP.ResumeLayout();
 
-            apiProgressPB.Value = 0;
             PopulateShowInformation((MediaInformation.APISource)apiShowCB.SelectedIndex);
             PopulateSearchInformation((MediaInformation.APISource)apiSearchCB.SelectedIndex);
         }
