@@ -123,7 +123,7 @@ namespace EpisodeRenamer6.Tests
 			Assert.Equal("Breaking Bad S01E03 - ...And the Bag's in the River", entry.NewFileName);
 			Get<NumericUpDown>("seasonNUD").Value = 2;
 			Get<ComboBox>("seasonCB").SelectedIndex = 2;
-			Assert.Equal("Breaking Bad S02E03 - None", entry.NewFileName.Replace("Not Found", "None"));
+			Assert.Equal("Breaking Bad S02E03 - Not Found", entry.NewFileName);
 
 			Get<ComboBox>("apiShowCB").SelectedIndex = 1;
 			Assert.Equal(MediaInformation.APISource.TVDB, entry.MediaInfo.APIFoundSource);
