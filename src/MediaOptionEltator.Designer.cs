@@ -6,7 +6,7 @@ namespace EpisodeRenamer6
 
         private void InitializeComponent()
         {
-            this.gripLB = new System.Windows.Forms.Label();
+            this.gripBTN = new System.Windows.Forms.Button();
             this.checkedCB = new System.Windows.Forms.CheckBox();
             this.fileNameLB = new System.Windows.Forms.Label();
             this.newFileNameTB = new System.Windows.Forms.TextBox();
@@ -15,18 +15,21 @@ namespace EpisodeRenamer6
             ((System.ComponentModel.ISupportInitialize)(this.groupNUD)).BeginInit();
             this.SuspendLayout();
             // 
-            // gripLB
+            // gripBTN
             // 
-            this.gripLB.BackColor = System.Drawing.SystemColors.ControlDark;
-            this.gripLB.Cursor = System.Windows.Forms.Cursors.SizeNS;
-            this.gripLB.Dock = System.Windows.Forms.DockStyle.Left;
-            this.gripLB.Name = "gripLB";
-            this.gripLB.Size = new System.Drawing.Size(18, 60);
-            this.gripLB.TabIndex = 0;
-            this.gripLB.Text = "↕";
-            this.gripLB.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.gripLB.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gripLB_MouseDown);
-            this.gripLB.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gripLB_MouseUp);
+            this.gripBTN.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.gripBTN.Cursor = System.Windows.Forms.Cursors.SizeNS;
+            this.gripBTN.Dock = System.Windows.Forms.DockStyle.Left;
+            this.gripBTN.FlatAppearance.BorderSize = 0;
+            this.gripBTN.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.gripBTN.Name = "gripBTN";
+            this.gripBTN.Size = new System.Drawing.Size(18, 60);
+            this.gripBTN.TabIndex = 0;
+            this.gripBTN.TabStop = false;
+            this.gripBTN.Text = "↕";
+            this.gripBTN.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gripBTN.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gripBTN_MouseDown);
+            this.gripBTN.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gripBTN_MouseUp);
             // 
             // checkedCB
             // 
@@ -71,7 +74,7 @@ namespace EpisodeRenamer6
             // 
             // MediaOptionEltator
             // 
-            this.Controls.Add(this.gripLB);
+            this.Controls.Add(this.gripBTN);
             this.Controls.Add(this.checkedCB);
             this.Controls.Add(this.fileNameLB);
             this.Controls.Add(this.newFileNameTB);
@@ -87,7 +90,7 @@ namespace EpisodeRenamer6
 
         #endregion
 
-        private System.Windows.Forms.Label gripLB;
+        private System.Windows.Forms.Button gripBTN;
         private System.Windows.Forms.Label groupLB;
     }
 }

@@ -12,8 +12,8 @@ namespace EpisodeRenamer6
 		}
 
 		//the entry is lifted by its grip, moved up or down the list while dragged and dropped on release
-		private void gripLB_MouseDown(object sender, MouseEventArgs e) => MediaOption.InitDrag(this, e.Button);
+		private void gripBTN_MouseDown(object sender, MouseEventArgs e) => MediaOption.InitDrag(this, e.Button);
 
-		private void gripLB_MouseUp(object sender, MouseEventArgs e) => MediaOption.DisposeDrag(this);
+		private void gripBTN_MouseUp(object sender, MouseEventArgs e) => MediaOption.DisposeDrag(this);
 	}
 }

@@ -215,16 +215,22 @@ namespace EpisodeRenamer6.Tests
 			Get<ComboBox>("viewModesCB").SelectedIndex = 1;
 			LoadFolder("Breaking.Bad.S01E01.mkv", "Breaking.Bad.S01E02.mkv", "Breaking.Bad.S01E03.mkv");
 			var entries = Entries.Cast<Control>().ToList();
-			var grip = (Control)typeof(MediaOptionEltator).GetField("gripLB", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(entries[0]);
+			var grip = (Control)typeof(MediaOptionEltator).GetField("gripBTN", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(entries[0]);
+			var selected = (IMediaOption)entries[1];
+			Select(selected);
+			var selectedName = selected.NewFileName;
 
 			Cursor.Position = grip.PointToScreen(new Point(5, 5));
 			Raise(grip, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 			Cursor.Position = entries[2].PointToScreen(new Point(entries[2].Width / 2, entries[2].Height / 2));
 			var until = DateTime.Now.AddMilliseconds(300);
 			WaitFor(() => DateTime.Now > until);
+			Raise(grip, "OnClick", EventArgs.Empty);
 			Raise(grip, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 
 			Assert.Equal(new[] { entries[1], entries[2], entries[0] }, Get<FlowLayoutPanel>("renamingFP").Controls.Cast<Control>());
+			Assert.Equal(new[] { selected }, Entries.Where(x => x.Selected));
+			Assert.Equal(selectedName, selected.NewFileName);
 		}
 
 		[Fact]
