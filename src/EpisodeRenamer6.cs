@@ -27,6 +27,9 @@ namespace EpisodeRenamer6
         private int originalExStyle = -1;
         private bool enableFormLevelDoubleBuffering = true;
         private bool isRunning = false;
+        // Guards the shared show collections, which the search worker, the file worker and the UI
+        // thread all use.
+        private static readonly object showInfoLock = new object();
 
         #endregion
 
@@ -205,11 +208,14 @@ namespace EpisodeRenamer6
         //dragdrop could only be enabled on one component
         private void renamingFP_DragDrop(object sender, DragEventArgs e) => AddMediaFiles((string[])e.Data.GetData(DataFormats.FileDrop));
 
-        private void renamingFP_DragEnter(object sender, DragEventArgs e) => e.Effect = DragDropEffects.All;
+        private void renamingFP_DragEnter(object sender, DragEventArgs e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
 
         //searches for a new show
         private void searchBTN_Click(object sender, EventArgs e)
         {
+            //a search is already running
+            if (searchBackgroundWorker.IsBusy)
+                return;
             apiProgressPB.Style = ProgressBarStyle.Marquee;
             searchBackgroundWorker.RunWorkerAsync(searchTB.Text); //background the search
         }
@@ -223,7 +229,7 @@ namespace EpisodeRenamer6
             {
                 var showInformation = searchChoiceCB.Items[searchChoiceCB.SelectedIndex] as TVMaze.TVMazeAPI.ShowDetailedInfo;
                 if (showInformation != null)
-                    Enumerable.Range(showInformation.MinSeason, showInformation.MaxSeason).ToList().ForEach(seasonNum =>
+                    Enumerable.Range(showInformation.MinSeason, showInformation.MaxSeason - showInformation.MinSeason + 1).ToList().ForEach(seasonNum =>
                     {
                         var node = new TreeNode($"Season: {seasonNum}");
                         if (showInformation.SeasonedEpisodes.ContainsKey(seasonNum))
@@ -235,7 +241,7 @@ namespace EpisodeRenamer6
             {
                 var showInformation = searchChoiceCB.Items[searchChoiceCB.SelectedIndex] as TVDBAPI.ShowDetailedInfo;
                 if (showInformation != null)
-                    Enumerable.Range(showInformation.MinSeason, showInformation.MaxSeason).ToList().ForEach(seasonNum =>
+                    Enumerable.Range(showInformation.MinSeason, showInformation.MaxSeason - showInformation.MinSeason + 1).ToList().ForEach(seasonNum =>
                     {
                         var node = new TreeNode($"Season: {seasonNum}");
                         if (showInformation.SeasonedEpisodes.ContainsKey(seasonNum))
@@ -293,7 +299,7 @@ namespace EpisodeRenamer6
         {
             if (SelectedShowInfo != null)
                 SelectedShowInfo.NameSeason = seasonCB.SelectedIndex;
-            PopulateEpisodesForShowSeason(SelectedShowInfo.NameSeason);
+            PopulateEpisodesForShowSeason(seasonCB.SelectedIndex);
         }
 
         //update episodes for the customization name
@@ -321,8 +327,8 @@ namespace EpisodeRenamer6
         {
             // Runs on the background worker thread. Only shows whose id is not already collected
             // are added, so repeated searches do not duplicate entries.
-            GetSeriesInformationTVMaze((string)e.Argument).ForEach(showDetailedInfo => { if (!showInfoTVMaze.Any(x => x.id == showDetailedInfo.id)) showInfoTVMaze.Add(showDetailedInfo); });
-            GetSeriesInformationTVDB((string)e.Argument).ForEach(showDetailedInfo => { if (!showInfoTVDB.Any(x => x.id == showDetailedInfo.id)) showInfoTVDB.Add(showDetailedInfo); });
+            GetSeriesInformationTVMaze((string)e.Argument).ForEach(showDetailedInfo => { lock (showInfoLock) if (!showInfoTVMaze.Any(x => x.id == showDetailedInfo.id)) showInfoTVMaze.Add(showDetailedInfo); });
+            GetSeriesInformationTVDB((string)e.Argument).ForEach(showDetailedInfo => { lock (showInfoLock) if (!showInfoTVDB.Any(x => x.id == showDetailedInfo.id)) showInfoTVDB.Add(showDetailedInfo); });
         }
 
         //add all the options once all series information is acquired
@@ -423,14 +429,14 @@ namespace EpisodeRenamer6
             .ForEach((index, showTitle) =>
             {
                 //call the API to get the show info
-                GetSeriesInformationTVMaze(showTitle.Key).ForEach(showDetailedInfo => { if (showInfoTVMaze.Where(x => x.id == showDetailedInfo.id).Count() <= 0) showInfoTVMaze.Add(showDetailedInfo); });
+                GetSeriesInformationTVMaze(showTitle.Key).ForEach(showDetailedInfo => { lock (showInfoLock) if (showInfoTVMaze.Where(x => x.id == showDetailedInfo.id).Count() <= 0) showInfoTVMaze.Add(showDetailedInfo); });
                 // A show is added to the shared collection only if its id is not already there.
                 // This stops repeated folder loads from duplicating entries in the show lists.
-                GetSeriesInformationTVDB(showTitle.Key).ForEach(showDetailedInfo => { if (showInfoTVDB.Where(x => x.id == showDetailedInfo.id).Count() <= 0) showInfoTVDB.Add(showDetailedInfo); }); //only check if exists in search results not the selection
+                GetSeriesInformationTVDB(showTitle.Key).ForEach(showDetailedInfo => { lock (showInfoLock) if (showInfoTVDB.Where(x => x.id == showDetailedInfo.id).Count() <= 0) showInfoTVDB.Add(showDetailedInfo); }); //only check if exists in search results not the selection
 
                 //for each media file in the show title group
                 //picks up on the API result from above
-                showTitle.Value.ForEach(x => x.mediaInfo.SetShowInfo(showInfoTVMaze, showInfoTVDB));
+                lock (showInfoLock) showTitle.Value.ForEach(x => x.mediaInfo.SetShowInfo(showInfoTVMaze, showInfoTVDB));
 
                 //update progress
                 counter += showTitle.Value.Count;
@@ -712,9 +718,9 @@ namespace EpisodeRenamer6
         {
             showChoiceCB.Items.Clear();
             if (apiSource == MediaInformation.APISource.TVMaze)
-                showInfoTVMaze.OrderBy(x => x.name).ToList().ForEach(x => showChoiceCB.Items.Add(x));
+                lock (showInfoLock) showInfoTVMaze.OrderBy(x => x.name).ToList().ForEach(x => showChoiceCB.Items.Add(x));
             else if (apiSource == MediaInformation.APISource.TVDB)
-                showInfoTVDB.OrderBy(x => x.name).ToList().ForEach(x => showChoiceCB.Items.Add(x));
+                lock (showInfoLock) showInfoTVDB.OrderBy(x => x.name).ToList().ForEach(x => showChoiceCB.Items.Add(x));
             // Index 0 is always "none", so a list index is one more than the show's position in
             // the sorted collection.
             showChoiceCB.Items.Insert(0, "none");
@@ -728,9 +734,9 @@ namespace EpisodeRenamer6
         {
             searchChoiceCB.Items.Clear();
             if (apiSource == MediaInformation.APISource.TVMaze)
-                showInfoTVMaze.OrderBy(x => x.name).ToList().ForEach(x => searchChoiceCB.Items.Add(x));
+                lock (showInfoLock) showInfoTVMaze.OrderBy(x => x.name).ToList().ForEach(x => searchChoiceCB.Items.Add(x));
             else if (apiSource == MediaInformation.APISource.TVDB)
-                showInfoTVDB.OrderBy(x => x.name).ToList().ForEach(x => searchChoiceCB.Items.Add(x));
+                lock (showInfoLock) showInfoTVDB.OrderBy(x => x.name).ToList().ForEach(x => searchChoiceCB.Items.Add(x));
             searchChoiceCB.Items.Insert(0, "none");
 
             searchChoiceCB.SelectedIndexChanged -= searchChoiceCB_SelectedIndexChanged;
@@ -750,12 +756,13 @@ namespace EpisodeRenamer6
 
             // Index 0 is taken as TVMaze and index 1 as TVDB. This follows the order in which
             // APISource names were loaded into the combo.
+            // Seasons are listed from 1, so each season's index in the box is its number.
             if (apiShowCB.SelectedIndex == 0)
             {
                 TVMaze.TVMazeAPI.ShowDetailedInfo showInfo = showChoiceCB.Items[showChoiceCB.SelectedIndex] as TVMaze.TVMazeAPI.ShowDetailedInfo;
                 if (showInfo != null)
                 {
-                    Enumerable.Range(showInfo.MinSeason, showInfo.MaxSeason).ToList().ForEach(seasonNum =>
+                    Enumerable.Range(1, showInfo.MaxSeason).ToList().ForEach(seasonNum =>
                     {
                         seasonCB.Items.Add($"Season: {seasonNum}");
                     });
@@ -766,7 +773,7 @@ namespace EpisodeRenamer6
                 TVDBAPI.ShowDetailedInfo showInfo = showChoiceCB.Items[showChoiceCB.SelectedIndex] as TVDBAPI.ShowDetailedInfo;
                 if (showInfo != null)
                 {
-                    Enumerable.Range(showInfo.MinSeason, showInfo.MaxSeason).ToList().ForEach(seasonNum =>
+                    Enumerable.Range(1, showInfo.MaxSeason).ToList().ForEach(seasonNum =>
                     {
                         seasonCB.Items.Add($"Season: {seasonNum}");
                     });

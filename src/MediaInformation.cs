@@ -89,6 +89,7 @@ namespace EpisodeRenamer6
 			set;
 		} = MediaType.Movie;
 
+		[ScriptIgnore]
 		public EventHandler OnChange = null;
 
 		public string SeriesDeterminer
@@ -157,15 +158,15 @@ namespace EpisodeRenamer6
 				return true;
 
 			Regex removeModifiers = new Regex(removeModifiersPattern, RegexOptions.IgnoreCase);
-			// Alternation of the escaped, de-duplicated title words, used to score candidate shows
-			// by how many title words they contain.
-			var selfTitleWords = "(" + string.Join("|", Title.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(x => Regex.Escape(removeModifiers.Replace(x, ""))).Distinct().ToArray()) + ")";
+			// Alternation of the escaped, de-duplicated, non-empty title words, used to score
+			// candidate shows by how many title words they contain.
+			var selfTitleWords = "(" + string.Join("|", Title.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(x => Regex.Escape(removeModifiers.Replace(x, ""))).Where(x => x.Length > 0).Distinct().ToArray()) + ")";
 
 			TVMazeShowInfo = seriesInfoTVMaze.Where(showInfo =>
 			{
 				// First try an exact match of the whole name once characters outside the allowed
 				// set are stripped from both sides.
-				return Regex.IsMatch(removeModifiers.Replace(showInfo.name, ""), $"^{removeModifiers.Replace(Title.Trim(), "")}$");
+				return Regex.IsMatch(removeModifiers.Replace(showInfo.name, ""), $"^{removeModifiers.Replace(Title, "").Trim()}$");
 			}).FirstOrDefault();
 
 			if (TVMazeShowInfo == null)
@@ -178,7 +179,7 @@ namespace EpisodeRenamer6
 
 			TVDBShowInfo = seriesInfoTvdb.Where(showInfo =>
 			{
-				return Regex.IsMatch(removeModifiers.Replace(showInfo.name, ""), $"^{removeModifiers.Replace(Title.Trim(), "")}$");
+				return Regex.IsMatch(removeModifiers.Replace(showInfo.name, ""), $"^{removeModifiers.Replace(Title, "").Trim()}$");
 			}).FirstOrDefault();
 
 			if (TVDBShowInfo == null)
@@ -239,8 +240,9 @@ namespace EpisodeRenamer6
 			if (FileExtensions.Count > 0)
 				patterns.Add(@"(" + string.Join("|", FileExtensions.Select(x => x.Replace(".", ""))) + @")");
 			// Junk tokens are stripped before the year and series searches, so tags such as 1080p
-			// or x264 can't be read as season or episode digits.
-			string tempTitle = Regex.Replace(showName, @"(" + string.Join("|", patterns) + @")", "", RegexOptions.IgnoreCase);
+			// or x264 can't be read as season or episode digits. A token is never cut out of a
+			// word: it may not have a letter on both sides of its start or of its end.
+			string tempTitle = Regex.Replace(showName, @"(?:(?<![a-z])|(?![a-z]))(" + string.Join("|", patterns) + @")(?:(?<![a-z])|(?![a-z]))", "", RegexOptions.IgnoreCase);
 
 			Match matchYear;
 			// Only the first year match is looked at, but Replace removes every copy of that year
@@ -256,12 +258,12 @@ namespace EpisodeRenamer6
 				// The title is the text before the identifier, with dots, dashes and underscores
 				// turned into spaces, e.g. "my.show.S02E05" gives "My Show".
 				formattedTitle = textInfo.ToTitleCase(Regex.Replace(tempTitle.Substring(0, tempTitle.IndexOf(identifier)), @"[.\-_]", " ")).Trim();
-				if (Regex.IsMatch(identifier, @"[Ex&\-\s]"))
+				if (Regex.IsMatch(identifier, @"[Ex&\-\s]", RegexOptions.IgnoreCase))
 				{
 					// Separators split the identifier into numbers, e.g. "S02E05" gives [2, 5];
 					// the first is the season and the second the episode, and any further numbers
 					// are ignored.
-					var numbers = Regex.Replace(identifier, @"[Ex&\-\s]", "|").Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries)
+					var numbers = Regex.Replace(identifier, @"[Ex&\-\s]", "|", RegexOptions.IgnoreCase).Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries)
 						.Select(x => Regex.Replace(x, "[^0-9]", ""))
 						.Where(x => x.Length > 0)
 						.Select(int.Parse).ToArray();
@@ -304,7 +306,7 @@ namespace EpisodeRenamer6
 			Match[] matches = possibleIdentifiers.Cast<Match>().ToArray();
 			// The first match that holds a separator (E, x, &, dash or space) is preferred over a
 			// bare digit run.
-			string pattern = matches.Where(x => Regex.IsMatch(x.Value, @"[Ex&\-\s]")).Select(x => x.Value.Trim()).FirstOrDefault();
+			string pattern = matches.Where(x => Regex.IsMatch(x.Value, @"[Ex&\-\s]", RegexOptions.IgnoreCase)).Select(x => x.Value.Trim()).FirstOrDefault();
 			if (string.IsNullOrEmpty(pattern))
 			{
 				var values = matches.Cast<Match>().ToArray();

@@ -66,10 +66,10 @@ namespace EpisodeRenamer6
 				control.Click += (object sender, EventArgs e) => {
 					option.Selected = !option.Selected;
 					option.BackColor = option.Selected ? SelectedColor : DefaultColor;
-					if (option.Selected && option.OnSelected != null)
-						option.OnSelected(option, new MOEventArgs(MOEventArgs.Change.None));
-					else if (option.OnDeselected != null)
-						option.OnDeselected(option, new MOEventArgs(MOEventArgs.Change.None));
+					if (option.Selected)
+						option.OnSelected?.Invoke(option, new MOEventArgs(MOEventArgs.Change.None));
+					else
+						option.OnDeselected?.Invoke(option, new MOEventArgs(MOEventArgs.Change.None));
 				};
 			control.MouseEnter += (object sender, EventArgs e) => {
 				if (!option.Selected)
@@ -261,9 +261,9 @@ namespace EpisodeRenamer6
 				var panelIndex = option.InitialParent.Controls.Cast<Control>().Select((x, i) => x is Panel ? i : -1).FirstOrDefault(x => x > -1);
 				control.FindForm().Controls.Remove(control);
 				option.InitialParent.Controls.Add(control);
-				// Removing the placeholder before SetChildIndex lets the entry take exactly the
-				// slot the placeholder held.
-				option.InitialParent.Controls.RemoveAt(panelIndex);
+				// Disposing the placeholder removes it before SetChildIndex, so the entry takes
+				// exactly the slot the placeholder held.
+				option.InitialParent.Controls[panelIndex].Dispose();
 				option.InitialParent.Controls.SetChildIndex(control, panelIndex);
 				// Throws when OnChange has no handler, because it is called without a null check.
 				option.OnChange(control, new MOEventArgs(MOEventArgs.Change.Reorder));

@@ -69,6 +69,7 @@ namespace EpisodeRenamer6.Tests
 			// A typed path that does not exist keeps the last good folder.
 			Get<TextBox>("mediaFolderTB").Text = Path.Combine(folder, "missing");
 			Click("reloadMediaBTN");
+			WaitUntilLoaded();
 			Assert.Equal(folder, Settings.Default.MediaFolder);
 			Assert.Equal(4, Entries.Count);
 		}
@@ -182,8 +183,13 @@ namespace EpisodeRenamer6.Tests
 		public void RemoveAllEmptiesTheList()
 		{
 			LoadFolder("Breaking.Bad.S01E01.mkv", "Inception.2010.mp4");
+			Select(Entry("Breaking.Bad.S01E01.mkv"));
 			Click("removeAllBTN");
 			Assert.Empty(Entries);
+
+			// The panels still show the removed entry's show; picking a season lists its episodes.
+			Get<ComboBox>("seasonCB").SelectedIndex = 2;
+			Assert.Equal(4, Get<ComboBox>("episodeCB").Items.Count);
 		}
 
 		[Fact]
@@ -239,6 +245,7 @@ namespace EpisodeRenamer6.Tests
 			Get<TabControl>("episodeOptionsTC").SelectedIndex = 1;
 			Get<TextBox>("searchTB").Text = "bad monkey";
 			Click("searchBTN");
+			Click("searchBTN");
 			WaitFor(() => Get<ProgressBar>("apiProgressPB").Style == ProgressBarStyle.Continuous);
 			Assert.Equal(new[] { "none", "Bad Monkey", "Breaking Bad" }, Get<ComboBox>("showChoiceCB").Items.Cast<object>().Select(x => x.ToString()));
 
@@ -249,6 +256,18 @@ namespace EpisodeRenamer6.Tests
 			var tree = Get<TreeView>("episodeListsTV");
 			Assert.Equal(new[] { "Season: 1", "Season: 2" }, tree.Nodes.Cast<TreeNode>().Select(x => x.Text));
 			Assert.Equal(new[] { "1 - Pilot", "2 - Cat's in the Bag...", "3 - ...And the Bag's in the River" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(x => x.Text));
+
+			// Seasons numbered by year: the tree lists the show's seasons, and the season list
+			// keeps each season at the index of its number.
+			Get<TextBox>("searchTB").Text = "daily show";
+			Click("searchBTN");
+			WaitFor(() => searchChoice.Items.Count == 4);
+			searchChoice.SelectedIndex = 3;
+			Assert.Equal(new[] { "Season: 2023", "Season: 2024" }, tree.Nodes.Cast<TreeNode>().Select(x => x.Text));
+			var showChoice = Get<ComboBox>("showChoiceCB");
+			showChoice.SelectedIndex = showChoice.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == "The Daily Show");
+			var seasons = Get<ComboBox>("seasonCB").Items;
+			Assert.Equal((2025, "Season: 2024"), (seasons.Count, seasons[2024]));
 		}
 	}
 }

@@ -55,6 +55,7 @@ namespace EpisodeRenamer6.Tests
 		[InlineData("Fawlty.Towers.S02E01.mkv", "Fawlty Towers S02E01 - Communication Problems")]
 		[InlineData("breaking bad 5x01.avi", "Breaking Bad S05E01 - Not Found")]
 		[InlineData("Unknown.Show.S01E01.mkv", "Unknown Show S01E01 - Not Found")]
+		[InlineData("Severance (2022) S01E01.mkv", "Severance S01E01 - Good News About Hell")]
 		[InlineData("Inception.2010.1080p.mp4", "Inception")]
 		public void ProposedNameComesFromTheMatchedShow(string fileName, string proposed)
 		{
@@ -77,6 +78,8 @@ namespace EpisodeRenamer6.Tests
 		[Theory]
 		[InlineData("the.show.S02E05.x264.mkv", MediaInformation.MediaType.Series, "The Show", 2, 5)]
 		[InlineData("the show 1012.mkv", MediaInformation.MediaType.Series, "The Show", 10, 12)]
+		[InlineData("the show s10e5.mkv", MediaInformation.MediaType.Series, "The Show", 10, 5)]
+		[InlineData("David.Makes.Man.S01E02.mkv", MediaInformation.MediaType.Series, "David Makes Man", 1, 2)]
 		[InlineData("Some.Film.1999.DVD.avi", MediaInformation.MediaType.Movie, "Some Film", 0, 0)]
 		public void FileNamesAreParsed(string fileName, MediaInformation.MediaType type, string title, int season, int episode)
 		{
@@ -90,6 +93,7 @@ namespace EpisodeRenamer6.Tests
 			var (maze, tvdb) = Shows();
 			var mediaInfo = new MediaInformation("breaking bad 1x02.mkv");
 			mediaInfo.SetShowInfo(maze, tvdb);
+			new MediaOptionRegular(new FileInfo("breaking bad 1x02.mkv"), mediaInfo);
 			var json = JObject.Parse(mediaInfo.ToString());
 			Assert.Equal(("Breaking Bad", 1, 2, 169), ((string)json["Title"], (int)json["Season"], (int)json["Episode"], (int)json["TVMazeShowInfo"]["id"]));
 		}
