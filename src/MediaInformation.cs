@@ -122,26 +122,26 @@ namespace EpisodeRenamer6
 			}
 		}
 
-		private int seasonName = 0;
+		private int nameSeason = 0;
 		public int NameSeason
 		{
 			get {
-				return seasonName;
+				return nameSeason;
 			}
 			set {
-				seasonName = value;
+				nameSeason = value;
 				TriggerChange(MOEventArgs.Change.NSeason);
 			}
 		}
 
-		private int episodeName = 0;
+		private int nameEpisode = 0;
 		public int NameEpisode
 		{
 			get {
-				return episodeName;
+				return nameEpisode;
 			}
 			set {
-				episodeName = value;
+				nameEpisode = value;
 				TriggerChange(MOEventArgs.Change.NEpisode);
 			}
 		}
@@ -282,10 +282,10 @@ namespace EpisodeRenamer6
 						// Undelimited digits are split with one season digit for two or three
 						// digits and two for four or more, e.g. "205" gives S2E05 and "1012" gives
 						// S10E12.
-						int yearNum = numbers.Length > 3 ? 2 : 1;
-						Season = int.Parse(numbers.Substring(0, yearNum));
+						int seasonDigits = numbers.Length > 3 ? 2 : 1;
+						Season = int.Parse(numbers.Substring(0, seasonDigits));
 						NameSeason = Season;
-						Episode = int.Parse(numbers.Substring(yearNum));
+						Episode = int.Parse(numbers.Substring(seasonDigits));
 						NameEpisode = Episode;
 					}
 				}
@@ -309,10 +309,9 @@ namespace EpisodeRenamer6
 			string pattern = matches.Where(x => Regex.IsMatch(x.Value, @"[Ex&\-\s]", RegexOptions.IgnoreCase)).Select(x => x.Value.Trim()).FirstOrDefault();
 			if (string.IsNullOrEmpty(pattern))
 			{
-				var values = matches.Cast<Match>().ToArray();
 				// With only bare digit matches, the second is taken when there are three or more,
 				// otherwise the last one.
-				return values[values.Length > 2 ? 1 : values.Length - 1].Value.Trim();
+				return matches[matches.Length > 2 ? 1 : matches.Length - 1].Value.Trim();
 			}
 
 			return pattern;
@@ -329,12 +328,12 @@ namespace EpisodeRenamer6
 				if (apiFoundSource == APISource.TVMaze && TVMazeShowInfo != null && TVMazeShowInfo.SeasonedEpisodes.ContainsKey(NameSeason))
 				{
 					title = TVMazeShowInfo.name;
-					episodeName = TVMazeShowInfo.SeasonedEpisodes[NameSeason].Where((x, index) => x.episodeNumber == NameEpisode).Select(x => x.name).FirstOrDefault() ?? "Not Found";
+					episodeName = TVMazeShowInfo.SeasonedEpisodes[NameSeason].Where(x => x.episodeNumber == NameEpisode).Select(x => x.name).FirstOrDefault() ?? "Not Found";
 				}
 				else if (apiFoundSource == APISource.TVDB && TVDBShowInfo != null && TVDBShowInfo.SeasonedEpisodes.ContainsKey(NameSeason))
 				{
 					title = TVDBShowInfo.name;
-					episodeName = TVDBShowInfo.SeasonedEpisodes[NameSeason].Where((x, index) => x.episodeNumber == NameEpisode).Select(x => x.name).FirstOrDefault() ?? "Not Found";
+					episodeName = TVDBShowInfo.SeasonedEpisodes[NameSeason].Where(x => x.episodeNumber == NameEpisode).Select(x => x.name).FirstOrDefault() ?? "Not Found";
 				}
 				else
 				{
