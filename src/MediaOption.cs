@@ -218,11 +218,8 @@ namespace EpisodeRenamer6
 				option.PreviousLocation = currentLocation;
 
 				// Update Location of Form Controller
-				option.FormOffset = new Point(option.FormOffset.X, option.FormOffset.Y)
-				{
-					Y = option.FormOffset.Y + movedRelative.Y
-				};
-				control.Location = new Point(option.FormOffset.X, option.FormOffset.Y);
+				option.FormOffset = new Point(option.FormOffset.X, option.FormOffset.Y + movedRelative.Y);
+				control.Location = option.FormOffset;
 
 				Point relativePoint = control.FindForm().PointToClient(Cursor.Position);
 				// The cursor point is shifted up by one entry height before testing which sibling
@@ -255,7 +252,6 @@ namespace EpisodeRenamer6
 				option.DragTimer.Stop();
 
 				control.Cursor = Cursors.Default;
-				var form = control.FindForm();
 				option.Dragging = false;
 				// Finds the placeholder's index; if there is no Panel, FirstOrDefault returns 0.
 				var panelIndex = option.InitialParent.Controls.Cast<Control>().Select((x, i) => x is Panel ? i : -1).FirstOrDefault(x => x > -1);
