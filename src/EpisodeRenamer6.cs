@@ -62,7 +62,7 @@ namespace EpisodeRenamer6
             set
             {
                 //regex filter
-                var filtered = Regex.Matches(string.Join("|", value), @"\.[0-9a-z]{2,4}", RegexOptions.IgnoreCase).Cast<Match>().ToList();
+                var filtered = Regex.Matches(value, @"\.[0-9a-z]{2,4}", RegexOptions.IgnoreCase).Cast<Match>().ToList();
 
                 //update settings
                 Settings.Default.FileExtensions = string.Join("|", filtered.Select(x => x.Value));
@@ -133,7 +133,7 @@ namespace EpisodeRenamer6
             mediaInfoGB.Enabled = false;
 
             mediaFolderTB.Text = MediaFolder;
-            extensionsTB.Text = string.Join("|", FileExtensions);
+            extensionsTB.Text = FileExtensions;
 
 
             //populate file extensions from the settings
